@@ -136,7 +136,7 @@ namespace ModelContextProtocol.Schema
                             // add no entries.
                             if (level == global::Corvus.Json.ValidationLevel.Verbose)
                             {
-                                newContext = newContext.WithResult(isValid: true, validationLocation: new global::Corvus.Json.JsonReference("const"), message: $"Validation const - the value '{value}' matched '\"object'.");
+                                newContext = newContext.WithResult(isValid: true, validationLocationReducedPathModifier: new global::Corvus.Json.JsonReference("const"), message: $"Validation const - the value '{value}' matched '\"object'.");
                             }
 
                             return newContext;
@@ -154,11 +154,11 @@ namespace ModelContextProtocol.Schema
                         // when more detail is asked for.
                         if (level >= global::Corvus.Json.ValidationLevel.Detailed)
                         {
-                            newContext = newContext.WithResult(isValid: false, validationLocation: new global::Corvus.Json.JsonReference("const"), message: $"Validation const - the value '{value}' did not match '\"object'.");
+                            newContext = newContext.WithResult(isValid: false, validationLocationReducedPathModifier: new global::Corvus.Json.JsonReference("const"), message: $"Validation const - the value '{value}' did not match '\"object'.");
                         }
                         else
                         {
-                            newContext = newContext.WithResult(isValid: false, validationLocation: new global::Corvus.Json.JsonReference("const"), message: "Validation const - the value did not match '\"object'.");
+                            newContext = newContext.WithResult(isValid: false, validationLocationReducedPathModifier: new global::Corvus.Json.JsonReference("const"), message: "Validation const - the value did not match '\"object'.");
                         }
 
                         return newContext;

@@ -130,8 +130,7 @@ internal readonly partial struct Tool
             {
                 if (value.HasDotnetBacking && value.ValueKind == global::System.Text.Json.JsonValueKind.Object)
                 {
-                    var dotnetBacked = (PropertiesEntity)value;
-                    return new(PropertiesEntity.__CorvusObjectHelpers.GetPropertyBacking(in dotnetBacked));
+                    return new(value.AsPropertyBacking());
                 }
 
                 return new(value.AsJsonElement);

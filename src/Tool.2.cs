@@ -710,7 +710,7 @@ namespace ModelContextProtocol.Schema
                     {
                         // This copy is rebuilt on every call. Code that converts repeatedly should
                         // hold onto the result.
-                        return that.jsonElementBacking.GetPropertyBackingBuilder().ToImmutable();
+                        return PropertyBackingBuilders.GetPropertyBackingBuilder(that.jsonElementBacking).ToImmutable();
                     }
 
                     throw new global::System.InvalidOperationException();
@@ -733,7 +733,7 @@ namespace ModelContextProtocol.Schema
                     {
                         // An element-backed value is copied without the named property. The
                         // element itself is left unchanged.
-                        return that.jsonElementBacking.GetPropertyBackingBuilderWithout(name).ToImmutable();
+                        return PropertyBackingBuilders.GetPropertyBackingBuilderWithout(that.jsonElementBacking, name).ToImmutable();
                     }
 
                     throw new global::System.InvalidOperationException();
@@ -753,7 +753,7 @@ namespace ModelContextProtocol.Schema
 
                     if ((that.backing & global::Corvus.Json.Internal.Backing.JsonElement) != 0)
                     {
-                        return that.jsonElementBacking.GetPropertyBackingBuilderWithout(name).ToImmutable();
+                        return PropertyBackingBuilders.GetPropertyBackingBuilderWithout(that.jsonElementBacking, name).ToImmutable();
                     }
 
                     throw new global::System.InvalidOperationException();
@@ -773,7 +773,7 @@ namespace ModelContextProtocol.Schema
 
                     if ((that.backing & global::Corvus.Json.Internal.Backing.JsonElement) != 0)
                     {
-                        return that.jsonElementBacking.GetPropertyBackingBuilderWithout(name).ToImmutable();
+                        return PropertyBackingBuilders.GetPropertyBackingBuilderWithout(that.jsonElementBacking, name).ToImmutable();
                     }
 
                     throw new global::System.InvalidOperationException();
@@ -793,7 +793,7 @@ namespace ModelContextProtocol.Schema
 
                     if ((that.backing & global::Corvus.Json.Internal.Backing.JsonElement) != 0)
                     {
-                        return that.jsonElementBacking.GetPropertyBackingBuilderWithout(name).ToImmutable();
+                        return PropertyBackingBuilders.GetPropertyBackingBuilderWithout(that.jsonElementBacking, name).ToImmutable();
                     }
 
                     throw new global::System.InvalidOperationException();
@@ -817,7 +817,7 @@ namespace ModelContextProtocol.Schema
                     {
                         // Replacing on an element-backed value builds a new list. The original
                         // element stays as it was.
-                        return that.jsonElementBacking.GetPropertyBackingBuilderReplacing(name, value).ToImmutable();
+                        return PropertyBackingBuilders.GetPropertyBackingBuilderReplacing(that.jsonElementBacking, name, value).ToImmutable();
                     }
 
                     throw new global::System.InvalidOperationException();

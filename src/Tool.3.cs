@@ -162,16 +162,16 @@ internal readonly partial struct Tool: global::Corvus.Json.IJsonObject<Tool>
         public readonly partial struct PropertiesEntity: global::Corvus.Json.IJsonObject<PropertiesEntity>, IReadOnlyDictionary<JsonPropertyName, PropertiesEntity.AdditionalPropertiesEntity>
         {
             static PropertiesEntity IJsonObject<PropertiesEntity>.FromProperties(IDictionary<JsonPropertyName, JsonAny> source) =>
-                new PropertiesEntity(source.Select(kvp => new JsonObjectProperty(kvp.Key.Value, kvp.Value)).ToImmutableList());
+                new PropertiesEntity(source.Select(kvp => new JsonObjectProperty(kvp.Key, kvp.Value)).ToImmutableList());
 
             static PropertiesEntity IJsonObject<PropertiesEntity>.FromProperties(params (JsonPropertyName Name, JsonAny Value)[] source) =>
-                new PropertiesEntity(source.Select(kvp => new JsonObjectProperty(kvp.Name.Value, kvp.Value)).ToImmutableList());
+                new PropertiesEntity(source.Select(kvp => new JsonObjectProperty(kvp.Name, kvp.Value)).ToImmutableList());
 
             public static PropertiesEntity FromProperties(IDictionary<JsonPropertyName, AdditionalPropertiesEntity> source) =>
-                new PropertiesEntity(source.Select(kvp => new JsonObjectProperty(kvp.Key.Value, kvp.Value.AsAny)).ToImmutableList());
+                new PropertiesEntity(source.Select(kvp => new JsonObjectProperty(kvp.Key, kvp.Value.AsAny)).ToImmutableList());
 
             public static PropertiesEntity FromProperties(params (JsonPropertyName Name, AdditionalPropertiesEntity Value)[] source) =>
-                new PropertiesEntity(source.Select(kvp => new JsonObjectProperty(kvp.Name.Value, kvp.Value.AsAny)).ToImmutableList());
+                new PropertiesEntity(source.Select(kvp => new JsonObjectProperty(kvp.Name, kvp.Value.AsAny)).ToImmutableList());
 
             public static PropertiesEntity FromProperties(ImmutableList<JsonObjectProperty> source) =>
                 new PropertiesEntity(source);

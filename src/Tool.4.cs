@@ -326,7 +326,7 @@ namespace ModelContextProtocol.Schema
                         {
                             // The list is copied out of the parsed element, so later edits to it
                             // cannot reach the original JSON.
-                            return that.jsonElementBacking.GetPropertyBackingBuilder().ToImmutable();
+                            return PropertyBackingBuilders.GetPropertyBackingBuilder(that.jsonElementBacking).ToImmutable();
                         }
 
                         throw new InvalidOperationException();
@@ -344,7 +344,7 @@ namespace ModelContextProtocol.Schema
 
                         if ((that.backing & Backing.JsonElement) != 0)
                         {
-                            return that.jsonElementBacking.GetPropertyBackingBuilderWithout(name).ToImmutable();
+                            return PropertyBackingBuilders.GetPropertyBackingBuilderWithout(that.jsonElementBacking, name).ToImmutable();
                         }
 
                         throw new InvalidOperationException();
@@ -359,7 +359,7 @@ namespace ModelContextProtocol.Schema
 
                         if ((that.backing & Backing.JsonElement) != 0)
                         {
-                            return that.jsonElementBacking.GetPropertyBackingBuilderWithout(name).ToImmutable();
+                            return PropertyBackingBuilders.GetPropertyBackingBuilderWithout(that.jsonElementBacking, name).ToImmutable();
                         }
 
                         throw new InvalidOperationException();
@@ -374,7 +374,7 @@ namespace ModelContextProtocol.Schema
 
                         if ((that.backing & Backing.JsonElement) != 0)
                         {
-                            return that.jsonElementBacking.GetPropertyBackingBuilderWithout(name).ToImmutable();
+                            return PropertyBackingBuilders.GetPropertyBackingBuilderWithout(that.jsonElementBacking, name).ToImmutable();
                         }
 
                         throw new InvalidOperationException();
@@ -389,7 +389,7 @@ namespace ModelContextProtocol.Schema
 
                         if ((that.backing & Backing.JsonElement) != 0)
                         {
-                            return that.jsonElementBacking.GetPropertyBackingBuilderWithout(name).ToImmutable();
+                            return PropertyBackingBuilders.GetPropertyBackingBuilderWithout(that.jsonElementBacking, name).ToImmutable();
                         }
 
                         throw new InvalidOperationException();
@@ -407,7 +407,7 @@ namespace ModelContextProtocol.Schema
 
                         if ((that.backing & Backing.JsonElement) != 0)
                         {
-                            return that.jsonElementBacking.GetPropertyBackingBuilderReplacing(name, value).ToImmutable();
+                            return PropertyBackingBuilders.GetPropertyBackingBuilderReplacing(that.jsonElementBacking, name, value).ToImmutable();
                         }
 
                         throw new InvalidOperationException();
