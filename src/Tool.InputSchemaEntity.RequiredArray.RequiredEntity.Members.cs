@@ -3,9 +3,6 @@
 #nullable enable
 
 using System;
-using System.Collections.Generic;
-using System.Collections.Immutable;
-using System.Linq;
 using System.Text.Json;
 using Corvus.Json;
 using Corvus.Json.Internal;
