@@ -231,6 +231,12 @@ internal readonly partial struct Tool
                 return false;
             }
 
+            /// <summary>Compares two values as JSON.</summary>
+            public static bool operator ==(in TypeEntity left, in TypeEntity right) => left.Equals(right);
+
+            /// <summary>Compares two values as JSON.</summary>
+            public static bool operator !=(in TypeEntity left, in TypeEntity right) => !left.Equals(right);
+
             /// <summary>Creates an instance from a JSON element.</summary>
             public static TypeEntity FromJson(in JsonElement value) => new(value);
 

@@ -12,6 +12,8 @@ namespace ModelContextProtocol.Schema;
 
 internal readonly partial struct Tool
 {
+    // Registers the converter that System.Text.Json serialization uses, as every other type here does.
+    [System.Text.Json.Serialization.JsonConverter(typeof(JsonValueConverter<OutputSchemaEntity>))]
     public readonly partial struct OutputSchemaEntity
     {
         private readonly Backing backing;

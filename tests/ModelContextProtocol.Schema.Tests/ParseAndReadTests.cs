@@ -6,6 +6,7 @@ using ModelContextProtocol.Schema;
 using Xunit;
 using AdditionalProperties = ModelContextProtocol.Schema.Tool.InputSchemaEntity.PropertiesEntity.AdditionalPropertiesEntity;
 using Input = ModelContextProtocol.Schema.Tool.InputSchemaEntity;
+using Output = ModelContextProtocol.Schema.Tool.OutputSchemaEntity;
 
 /// <summary>
 /// The job: parse a tool definition and read it.
@@ -35,6 +36,30 @@ public class ParseAndReadTests
         Assert.Null(tool.OutputSchema);
 
         Assert.True(JsonElement.DeepEquals(JsonDocument.Parse(Samples.WeatherJson).RootElement, JsonDocument.Parse(tool.ToString()).RootElement));
+    }
+
+    [Fact]
+    public void OutputSchemaReadsLikeTheInputSchema()
+    {
+        Tool tool = Tool.Parse("""
+            {"name":"n","inputSchema":{"type":"object"},
+             "outputSchema":{"type":"object","properties":{"temperature":{"type":"number"},"sky":{"type":"string"}},"required":["temperature"]}}
+            """);
+
+        Output output = tool.OutputSchema!.Value;
+        Assert.True(output.TryGetProperty(Output.JsonPropertyNames.TypeUtf8, out Output.TypeEntity type));
+        Assert.True(type == "object");
+        Assert.True(output.TryGetProperty(Output.JsonPropertyNames.Properties, out Output.PropertiesEntity results));
+        Assert.Equal(2, results.Count);
+        Assert.Equal(["temperature", "sky"], results.EnumerateObject().Select(p => p.Name.GetString()));
+        Assert.True(results.TryGetProperty("sky", out Output.PropertiesEntity.AdditionalPropertiesEntity sky));
+        Assert.Equal("string", sky["type"].AsString.GetString());
+        Assert.True(output.TryGetProperty(Output.JsonPropertyNames.Required, out Output.RequiredArray required));
+        Assert.Equal(["temperature"], required.EnumerateArray().Select(r => r.GetString()));
+
+        // The output schema registers its converter too, so the serializer reads it whole.
+        JsonValueConverter.EnableInefficientDeserializationSupport = true;
+        Assert.True(JsonSerializer.Deserialize<Output>(output.ToString()) == output);
     }
 
     [Fact]
