@@ -531,8 +531,7 @@ internal readonly partial struct Tool
                 {
                     get
                     {
-                        global::Corvus.Json.JsonAny __corvus_Instance;
-                        return !this.TryGetProperty("description", out __corvus_Instance) || !__corvus_Instance.AsString.TryGetString(out string __corvus_result) ? string.Empty : __corvus_result;
+                        return !this.TryGetProperty("description", out global::Corvus.Json.JsonAny value) || !value.AsString.TryGetString(out string description) ? string.Empty : description;
                     }
                 }
 

@@ -241,13 +241,13 @@ internal readonly partial struct Tool
 
             public static RequiredArray FromRange(IEnumerable<RequiredEntity> items)
             {
-                List<JsonAny> __builder = [];
+                List<JsonAny> builder = [];
                 foreach (var item in items)
                 {
-                    __builder.Add(item);
+                    builder.Add(item);
                 }
 
-                return new(ImmutableList.Create(__builder.ToArray()));
+                return new(ImmutableList.Create(builder.ToArray()));
             }
 
             static RequiredArray IJsonArray<RequiredArray>.FromRange(IEnumerable<JsonAny> items)
@@ -262,15 +262,15 @@ internal readonly partial struct Tool
 
             public static RequiredArray FromItems(in RequiredEntity item1, in RequiredEntity item2, in RequiredEntity item3, in RequiredEntity item4, in RequiredEntity item5, in RequiredEntity item6, in RequiredEntity item7)
             {
-                var __buffer = new JsonAny[7];
-                __buffer[0] = item1.AsAny;
-                __buffer[1] = item2.AsAny;
-                __buffer[2] = item3.AsAny;
-                __buffer[3] = item4.AsAny;
-                __buffer[4] = item5.AsAny;
-                __buffer[5] = item6.AsAny;
-                __buffer[6] = item7.AsAny;
-                return new(ImmutableList.Create(__buffer));
+                var buffer = new JsonAny[7];
+                buffer[0] = item1.AsAny;
+                buffer[1] = item2.AsAny;
+                buffer[2] = item3.AsAny;
+                buffer[3] = item4.AsAny;
+                buffer[4] = item5.AsAny;
+                buffer[5] = item6.AsAny;
+                buffer[6] = item7.AsAny;
+                return new(ImmutableList.Create(buffer));
             }
 
             /// <summary>Gets an enumerator for the items in the array.</summary>
