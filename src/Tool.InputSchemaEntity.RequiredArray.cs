@@ -631,7 +631,7 @@ namespace ModelContextProtocol.Schema
                     var buffer = new global::Corvus.Json.JsonAny[items.Length];
                     foreach (var item in items)
                     {
-                        buffer[i] = (global::Corvus.Json.JsonAny)item;
+                        buffer[i] = item;
                         ++i;
                     }
 
@@ -651,7 +651,7 @@ namespace ModelContextProtocol.Schema
                     var buffer = new global::Corvus.Json.JsonAny[items.Length];
                     foreach (var item in items)
                     {
-                        buffer[i] = (global::Corvus.Json.JsonAny)item;
+                        buffer[i] = item;
                         ++i;
                     }
 

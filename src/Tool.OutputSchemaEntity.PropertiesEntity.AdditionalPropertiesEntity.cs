@@ -449,7 +449,7 @@ namespace ModelContextProtocol.Schema
                         // The counter is the zero-based position of each property in enumeration
                         // order. It is the key used for evaluated-property tracking, so it must
                         // advance for every property, including ones that are skipped.
-                        int propCountadditionalProperties = 0;
+                        int propertyCount = 0;
                         foreach (JsonObjectProperty<AdditionalPropertiesEntity> additionalProperty in value.EnumerateObject())
                         {
                             string? propertyName = null;
@@ -457,7 +457,7 @@ namespace ModelContextProtocol.Schema
                             // evaluated is not validated again as an additional property. Here no
                             // named properties are declared, so on a fresh context every property
                             // is checked.
-                            if ((!result.HasEvaluatedLocalProperty(propCountadditionalProperties)))
+                            if ((!result.HasEvaluatedLocalProperty(propertyCount)))
                             {
                                 if (level > ValidationLevel.Basic)
                                 {
@@ -465,9 +465,8 @@ namespace ModelContextProtocol.Schema
                                     // needed, which keeps Flag and Basic levels from allocating.
                                     // For a property "a", the pushed path becomes
                                     // "#/additionalProperties" with "a" appended.
-                                    string? p = propertyName ?? additionalProperty.Name.GetString();
-                                    propertyName = p;
-                                    result = result.PushValidationLocationReducedPathModifierAndProperty(new JsonReference("#/additionalProperties").AppendUnencodedPropertyNameToFragment(p), p);
+                                    propertyName ??= additionalProperty.Name.GetString();
+                                    result = result.PushValidationLocationReducedPathModifierAndProperty(new JsonReference("#/additionalProperties").AppendUnencodedPropertyNameToFragment(propertyName), propertyName);
                                 }
 
                                 // Each value is validated in a child context, so its results can
@@ -493,12 +492,12 @@ namespace ModelContextProtocol.Schema
 
                                 // Marking the index as evaluated lets an enclosing
                                 // unevaluatedProperties check treat the property as covered.
-                                result = result.WithLocalProperty(propCountadditionalProperties);
+                                result = result.WithLocalProperty(propertyCount);
                             }
 
                             // This increment sits outside the if, so that indexes keep matching
                             // enumeration positions even when a property was skipped.
-                            propCountadditionalProperties++;
+                            propertyCount++;
                         }
 
                         return result;
@@ -787,8 +786,7 @@ namespace ModelContextProtocol.Schema
                         // property list.
                         if (value.HasJsonElementBacking)
                         {
-                            JsonElement localValue = value.AsJsonElement;
-                            return new(localValue);
+                            return new(value.AsJsonElement);
                         }
 
                         // Without element backing, only an object or null survives the conversion.

@@ -389,8 +389,7 @@ internal readonly partial struct Tool : IJsonObject<Tool>, IJsonValue<Tool>, IJs
             {
                 // The item is converted to JsonAny before the call, so the untyped helper overload
                 // is used. An entity with undefined backing is inserted as JsonAny.Undefined.
-                JsonAny jsonArrayContext = item1;
-                return new RequiredArray(__CorvusArrayHelpers.GetImmutableListWith(this, index, jsonArrayContext));
+                return new RequiredArray(__CorvusArrayHelpers.GetImmutableListWith(this, index, item1.AsAny));
             }
 
             /// <summary>
@@ -414,9 +413,7 @@ internal readonly partial struct Tool : IJsonObject<Tool>, IJsonValue<Tool>, IJs
             {
                 // Both values are converted to JsonAny, so matching uses JsonAny values rather
                 // than RequiredEntity values.
-                JsonAny jsonArrayOldContext = oldValue;
-                JsonAny jsonArrayNewContext = newValue;
-                return new RequiredArray(__CorvusArrayHelpers.GetImmutableListReplacing(this, jsonArrayOldContext, jsonArrayNewContext));
+                return new RequiredArray(__CorvusArrayHelpers.GetImmutableListReplacing(this, oldValue.AsAny, newValue.AsAny));
             }
 
             /// <summary>
@@ -427,8 +424,7 @@ internal readonly partial struct Tool : IJsonObject<Tool>, IJsonValue<Tool>, IJs
             /// <returns>A new array instance with the item replaced.</returns>
             public RequiredArray SetItem(int index, in RequiredEntity value)
             {
-                JsonAny jsonArrayContext = value;
-                return new RequiredArray(__CorvusArrayHelpers.GetImmutableListSetting(this, index, jsonArrayContext));
+                return new RequiredArray(__CorvusArrayHelpers.GetImmutableListSetting(this, index, value.AsAny));
             }
 
             /// <summary>
@@ -473,8 +469,7 @@ internal readonly partial struct Tool : IJsonObject<Tool>, IJsonValue<Tool>, IJs
             {
                 // The value is converted to JsonAny so that it can be matched against the stored
                 // JsonAny items.
-                JsonAny jsonArrayContext = oldValue;
-                return new RequiredArray(__CorvusArrayHelpers.GetImmutableListWithout(this, jsonArrayContext));
+                return new RequiredArray(__CorvusArrayHelpers.GetImmutableListWithout(this, oldValue.AsAny));
             }
 
             /// <summary>

@@ -463,7 +463,7 @@ namespace ModelContextProtocol.Schema
                     // string; only the first written bytes are parsed, so any spare space left in
                     // the buffer is ignored.
                     int written = global::Corvus.Json.LowAllocJsonUtils.ConcatenateAsUtf8JsonString(buffer, value1, value2);
-                    return ParseValue((global::System.ReadOnlySpan<byte>)buffer[..written]);
+                    return ParseValue(buffer[..written]);
                 }
 
                 /// <summary>
@@ -475,7 +475,7 @@ namespace ModelContextProtocol.Schema
                     where T3 : struct, global::Corvus.Json.IJsonValue<T3>
                 {
                     int written = global::Corvus.Json.LowAllocJsonUtils.ConcatenateAsUtf8JsonString(buffer, value1, value2, value3);
-                    return ParseValue((global::System.ReadOnlySpan<byte>)buffer[..written]);
+                    return ParseValue(buffer[..written]);
                 }
 
                 /// <summary>
@@ -488,7 +488,7 @@ namespace ModelContextProtocol.Schema
                     where T4 : struct, global::Corvus.Json.IJsonValue<T4>
                 {
                     int written = global::Corvus.Json.LowAllocJsonUtils.ConcatenateAsUtf8JsonString(buffer, value1, value2, value3, value4);
-                    return ParseValue((global::System.ReadOnlySpan<byte>)buffer[..written]);
+                    return ParseValue(buffer[..written]);
                 }
 
                 /// <summary>
@@ -502,7 +502,7 @@ namespace ModelContextProtocol.Schema
                     where T5 : struct, global::Corvus.Json.IJsonValue<T5>
                 {
                     int written = global::Corvus.Json.LowAllocJsonUtils.ConcatenateAsUtf8JsonString(buffer, value1, value2, value3, value4, value5);
-                    return ParseValue((global::System.ReadOnlySpan<byte>)buffer[..written]);
+                    return ParseValue(buffer[..written]);
                 }
 
                 /// <summary>
@@ -517,7 +517,7 @@ namespace ModelContextProtocol.Schema
                     where T6 : struct, global::Corvus.Json.IJsonValue<T6>
                 {
                     int written = global::Corvus.Json.LowAllocJsonUtils.ConcatenateAsUtf8JsonString(buffer, value1, value2, value3, value4, value5, value6);
-                    return ParseValue((global::System.ReadOnlySpan<byte>)buffer[..written]);
+                    return ParseValue(buffer[..written]);
                 }
 
                 /// <summary>
@@ -533,7 +533,7 @@ namespace ModelContextProtocol.Schema
                     where T7 : struct, global::Corvus.Json.IJsonValue<T7>
                 {
                     int written = global::Corvus.Json.LowAllocJsonUtils.ConcatenateAsUtf8JsonString(buffer, value1, value2, value3, value4, value5, value6, value7);
-                    return ParseValue((global::System.ReadOnlySpan<byte>)buffer[..written]);
+                    return ParseValue(buffer[..written]);
                 }
 
                 /// <summary>
@@ -550,7 +550,7 @@ namespace ModelContextProtocol.Schema
                     where T8 : struct, global::Corvus.Json.IJsonValue<T8>
                 {
                     int written = global::Corvus.Json.LowAllocJsonUtils.ConcatenateAsUtf8JsonString(buffer, value1, value2, value3, value4, value5, value6, value7, value8);
-                    return ParseValue((global::System.ReadOnlySpan<byte>)buffer[..written]);
+                    return ParseValue(buffer[..written]);
                 }
 
                 /// <summary>
