@@ -175,7 +175,7 @@ namespace ModelContextProtocol.Schema {
                     /// <summary>Parse from a string.</summary>
                     /// <param name="source">The input source.</param>
                     /// <param name="options">The optional <see cref="JsonDocumentOptions"/>.</param>
-                    /// <returns>The type instanceparsed from the source.</returns>
+                    /// <returns>The type instance parsed from the source.</returns>
                     public static Tool.OutputSchemaEntity.RequiredArray.RequiredEntity Parse(string source, System.Text.Json.JsonDocumentOptions options = default)
                     {
                         // The document is disposed when this method returns and its pooled buffers
@@ -906,8 +906,6 @@ namespace ModelContextProtocol.Schema {
                     /// <returns>The value as a <see cref="Tool.OutputSchemaEntity.RequiredArray.RequiredEntity"/>.</returns>
                     static Tool.OutputSchemaEntity.RequiredArray.RequiredEntity Corvus.Json.IJsonValue<Tool.OutputSchemaEntity.RequiredArray.RequiredEntity>.FromString<TValue>(in TValue value)
                     {
-                        // FromString is not shown in this part of the type; the call resolves to a
-                        // member declared elsewhere in the partial struct.
                         return FromString(value);
                     }
                     

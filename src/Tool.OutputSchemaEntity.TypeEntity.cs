@@ -10,7 +10,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Text.Json;
 
-#pragma warning disable // Génération de fichier
+#pragma warning disable
 
 namespace ModelContextProtocol.Schema
 {
